@@ -1,0 +1,53 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// A fresh start of the game for one test: the scripts' static state cleared as a new process
+/// has it, no saved PlayerPrefs, the output captured, and commands played as play/ plays them.
+/// </summary>
+public sealed class Game : IDisposable
+{
+    readonly StringWriter output = new StringWriter();
+    readonly TextWriter console = Console.Out;
+
+    public Game(string scene = "main1", bool keepPrefs = false)
+    {
+        foreach (Type type in typeof(an_banh).Assembly.GetTypes())
+            foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public))
+                if (!field.IsInitOnly && !field.IsLiteral)
+                    field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+        if (!keepPrefs)
+            File.Delete("PlayerPrefs.txt");
+        Console.SetOut(output);
+        Scenes.Register();
+        Engine.Boot(scene);
+    }
+
+    /// <summary>Plays the commands and returns what they printed.</summary>
+    public string Play(params string[] commands)
+    {
+        int start = output.GetStringBuilder().Length;
+        foreach (string command in commands)
+            Commands.Run(command);
+        return output.ToString().Substring(start);
+    }
+
+    public static GameObject Find(string path)
+    {
+        string[] names = path.Split('/');
+        Transform found = GameObject.Find(names[0]).transform;
+        for (int i = 1; i < names.Length; i++)
+            found = found.FindChild(names[i]);
+        return found.gameObject;
+    }
+
+    public void Dispose()
+    {
+        Console.SetOut(console);
+    }
+}
