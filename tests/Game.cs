@@ -14,6 +14,7 @@ public sealed class Game : IDisposable
 {
     readonly StringWriter output = new StringWriter();
     readonly TextWriter console = Console.Out;
+    int printed;
 
     public Game(string scene = "main1", bool keepPrefs = false)
     {
@@ -28,13 +29,14 @@ public sealed class Game : IDisposable
         Engine.Boot(scene);
     }
 
-    /// <summary>Plays the commands and returns what they printed.</summary>
+    /// <summary>Plays the commands and returns what was printed since the last call.</summary>
     public string Play(params string[] commands)
     {
-        int start = output.GetStringBuilder().Length;
         foreach (string command in commands)
             Commands.Run(command);
-        return output.ToString().Substring(start);
+        string text = output.ToString().Substring(printed);
+        printed += text.Length;
+        return text;
     }
 
     public static GameObject Find(string path)
