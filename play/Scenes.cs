@@ -12,6 +12,7 @@ public static class Scenes
     {
         Engine.AddScene("main1", Main1);
         Engine.AddScene("Slect_Level", Slect_Level);
+        Kitchens.Register();
     }
 
     static void Main1()

@@ -103,7 +103,7 @@ public class MenuTests
             game.Play("click play");
             Assert.Contains("level_2 can't take the click", game.Play("click level_2"));
             Assert.Contains("level_3 can't take the click", game.Play("click level_3"));
-            game.Play("click level_1");
+            Assert.Contains("scene: Donut", game.Play("click level_1"));
             Assert.Equal(0, MusicCount());
         }
     }
