@@ -14,6 +14,7 @@ public static class Kitchens
     public static void Register()
     {
         Engine.AddScene("Donut", Donut);
+        Engine.AddScene("Burger", Burger);
     }
 
     static void Donut()
@@ -55,6 +56,44 @@ public static class Kitchens
             "vet_tuong", "vet_tuong_").ToArray();
         counter.collider = Named("collider_banh_ran", "Banh_Hien_Thi", "banh_trang_h", "banh_den_h", "icon_lo_socola",
             "icon_lo_cham_bi", "icon_lo_bo", "icon_lo_sao", "icon_lo_tuong").ToArray();
+    }
+
+    static void Burger()
+    {
+        Shell<eat_burger>("burger", "suong_B", "an_burger", "button_next_2");
+        RD_Thinks_Bager think = Make("Thinks", null, -3, 3.5f).AddComponent<RD_Thinks_Bager>();
+        think.Think = Wishes(think.gameObject, "icon_xa_lach+icon_dau+icon_ca_chua+icon_hanh+icon_thit_bo",
+            "icon_xa_lach+icon_dau+icon_ca_chua+icon_hanh+icon_thit_heo+icon_lo_ca_chua",
+            "icon_xa_lach+icon_dau+icon_ca_chua+icon_hanh+icon_thit_bo+icon_lo_ca_tim",
+            "icon_xa_lach+icon_dau+icon_ca_chua+icon_hanh+icon_thit_heo+icon_lo_dau_tay");
+
+        GameObject dish = Dish<eat_burger>();
+        Make("banh_duoi", dish).Sprite("bottom_bun", 5).Collider().Off().AddComponent<vc_banh_burger>();
+        Make("bong", dish).Sprite("shadow", 4).Off();
+        Layers(dish, "tang", "xa_lach_1", "dau", "ca_chua", "hanh", "thit_bo", "thit_heo", "banh_tren",
+            "tuong_dau_tay", "tuong_ca_tim", "tuong_ca_chua", "vet_dau_tay", "vet_ca_tim", "vet_ca_chua");
+
+        GameObject tools = Make("Dung_Cu").Tagged("Delete");
+        Tool("icon_xa_lach", tools, 2.91f, -2.668f, 8);
+        Tool("icon_dau", tools, -2.75f, -3.72f, 8);
+        Tool("icon_ca_chua", tools, 0.12f, -2.84f, 8);
+        Tool("icon_hanh", tools, 2.99f, -3.77f, 8);
+        Tool("icon_thit_bo", tools, 0.25f, -3.72f, 8);
+        Tool("icon_thit_heo", tools, -2.7f, -2.89f, 8);
+        Tool("icon_banh_mi_4", tools, -4.78f, -0.62f, 6);
+        Tool("icon_lo_dau_tay", tools, 5.11f, -0.09f, 5);
+        Tool("icon_lo_ca_tim", tools, 4.34f, -1.17f, 6);
+        Tool("icon_lo_ca_chua", tools, 3.31f, -0.01f, 5);
+        think.Food = Named("icon_xa_lach", "icon_dau", "icon_ca_chua", "icon_hanh", "icon_thit_bo", "icon_thit_heo",
+            "icon_banh_mi_4", "icon_lo_dau_tay", "icon_lo_ca_tim", "icon_lo_ca_chua");
+
+        collider_burger counter = Make("collider_burger", null, 0, -1).Collider().AddComponent<collider_burger>();
+        counter.icon = Named("banh_duoi", "bong", "animi_heart", "button_next_2", "xa_lach_1", "dau", "ca_chua", "hanh",
+            "thit_bo", "thit_heo", "banh_tren", "tuong_dau_tay", "tuong_ca_tim", "tuong_ca_chua", "vet_dau_tay",
+            "vet_ca_tim", "vet_ca_chua").ToArray();
+        counter.collider = Named("collider_burger", "Banh_Hien_Thi", "banh_duoi", "icon_xa_lach", "icon_dau",
+            "icon_ca_chua", "icon_hanh", "icon_thit_bo", "icon_thit_heo", "icon_banh_mi_4", "icon_lo_dau_tay",
+            "icon_lo_ca_tim", "icon_lo_ca_chua").ToArray();
     }
 
     /// <summary>Background, sounds, next button, customers, trash, heart and heart counter.</summary>
