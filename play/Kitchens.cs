@@ -15,6 +15,7 @@ public static class Kitchens
     {
         Engine.AddScene("Donut", Donut);
         Engine.AddScene("Burger", Burger);
+        Engine.AddScene("Cream", Cream);
     }
 
     static void Donut()
@@ -94,6 +95,38 @@ public static class Kitchens
         counter.collider = Named("collider_burger", "Banh_Hien_Thi", "banh_duoi", "icon_xa_lach", "icon_dau",
             "icon_ca_chua", "icon_hanh", "icon_thit_bo", "icon_thit_heo", "icon_banh_mi_4", "icon_lo_dau_tay",
             "icon_lo_ca_tim", "icon_lo_ca_chua").ToArray();
+    }
+
+    static void Cream()
+    {
+        Shell<eat_cream>("cream", "suong_C", "an_kem", "button_next_3");
+        RD_thinks_cream think = Make("Thinks", null, -3, 3.5f).AddComponent<RD_thinks_cream>();
+        think.Think = Wishes(think.gameObject, "icon_lo_cream_xanh+dau_tay+trai_tim", "icon_lo_socola+icon_lo_cream_vang+anh_dao",
+            "icon_lo_socola+icon_lo_cream_hong+dau_tay", "icon_lo_cream_xanh+dau_tay+anh_dao+trai_tim");
+
+        // Built before the tools: the cup's layers dau_tay, trai_tim and anh_dao share their names
+        // with the fruit pieces, and the counter's icons are the layers.
+        GameObject dish = Dish<eat_cream>();
+        Make("ly_cream", dish).Sprite("cup", 5).Collider().AddComponent<vc_cream>();
+        Layers(dish, null, "cream_xanh", "cream_vang", "cream_socola", "cream_hong", "dau_tay", "trai_tim", "anh_dao");
+
+        GameObject tools = Make("Dung_Cu").Tagged("Delete");
+        think.Food = new List<GameObject>
+        {
+            Tool("icon_lo_cream_xanh", tools, 4.84f, 0.02f, 50),
+            Tool("icon_lo_cream_vang", tools, 4.02f, 0.03f, 50),
+            Tool("icon_lo_socola", tools, 2.71f, -0.12f, 50),
+            Tool("icon_lo_cream_hong", tools, 5.61f, 0.02f, 50),
+            Tool("dau_tay", Make("icon_dau_tay", tools, -3, -3).Sprite("strawberry_bowl"), 0.936f, 0.19f, 41),
+            Tool("trai_tim", Make("icon_dia_tim", tools, -1, -3).Sprite("heart_plate"), -0.715f, 0.319f, 41),
+            Tool("anh_dao", Make("icon_anh_dao", tools, 1, -3).Sprite("cherry_bowl"), 0.535f, 0.251f, 41),
+        };
+
+        collider_cream counter = Make("collidre_cream").AddComponent<collider_cream>();
+        counter.icon = Named("cream_xanh", "cream_vang", "cream_socola", "cream_hong", "dau_tay", "trai_tim", "anh_dao",
+            "ly_cream", "animi_heart", "button_next_3").ToArray();
+        counter.collider = Named("Banh_Hien_Thi", "ly_cream", "icon_lo_cream_xanh", "icon_lo_cream_vang", "icon_lo_socola",
+            "icon_lo_cream_hong").ToArray();
     }
 
     /// <summary>Background, sounds, next button, customers, trash, heart and heart counter.</summary>

@@ -128,9 +128,9 @@ public class MenuTests
     }
 
     [Theory]
-    [InlineData("khoa_1", "SetActive", "1", 3, "level_2")]
-    [InlineData("khoa_2", "SetActive_2", "2", 5, "level_3")]
-    public void Enough_hearts_unlock_the_level_for_good(string lockName, string offer, string n, int price, string level)
+    [InlineData("khoa_1", "SetActive", "1", 3, "level_2", "Burger")]
+    [InlineData("khoa_2", "SetActive_2", "2", 5, "level_3", "Cream")]
+    public void Enough_hearts_unlock_the_level_for_good(string lockName, string offer, string n, int price, string level, string kitchen)
     {
         using (Game game = new Game("Slect_Level"))
         {
@@ -155,7 +155,7 @@ public class MenuTests
         {
             game.Play("wait 0");
             Assert.True(Clickable(level));
-            Assert.DoesNotContain("can't take the click", game.Play("click " + level));
+            Assert.Contains("scene: " + kitchen, game.Play("click " + level));
         }
     }
 
