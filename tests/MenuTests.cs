@@ -153,7 +153,6 @@ public class MenuTests
         }
         using (Game game = new Game("Slect_Level", keepPrefs: true))
         {
-            game.Play("wait 0");
             Assert.True(Clickable(level));
             Assert.Contains("scene: " + kitchen, game.Play("click " + level));
         }
