@@ -26,7 +26,7 @@ public class BurgerTests
         recipe.CopyTo(fillings, 0);
         extra.CopyTo(fillings, recipe.Length);
         Make(game, fillings);
-        return game.Play("drag Banh_Hien_Thi " + DonutTests.Mouth(), "wait 0.2");
+        return game.Play("drag Banh_Hien_Thi " + Game.Mouth(), "wait 0.2");
     }
 
     [Fact]
@@ -42,7 +42,7 @@ public class BurgerTests
             Assert.Equal(1, an_banh._score);
             game.Play("wait 5");
             Assert.Equal(2, GameObject.Find("Thinks").GetComponent<RD_Thinks_Bager>().num.Count);
-            Assert.NotNull(DonutTests.Mouth());
+            Assert.NotNull(Game.Mouth());
         }
     }
 
@@ -89,12 +89,12 @@ public class BurgerTests
         using (Game game = new Game("Burger"))
         {
             game.Play("wait 1", "wait 35.7");
-            string first = DonutTests.Mouth();
+            string first = Game.Mouth();
             Assert.Contains("sound: sai_mon_an", game.Play("drag Banh_Hien_Thi " + first, "wait 5"));
-            Assert.Equal(first, DonutTests.Mouth());
+            Assert.Equal(first, Game.Mouth());
             Assert.DoesNotContain("bo_di", game.Play("wait 19"));
             Assert.Contains("sound: bo_di", game.Play("wait 0.5"));
-            Assert.NotEqual(first, DonutTests.Mouth());
+            Assert.NotEqual(first, Game.Mouth());
         }
     }
 }

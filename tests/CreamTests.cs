@@ -20,12 +20,7 @@ public class CreamTests
     static string Serve(Game game)
     {
         Make(game, recipes[GameObject.Find("Thinks").GetComponent<RD_thinks_cream>()._rd]);
-        return game.Play("drag Banh_Hien_Thi " + DonutTests.Mouth(), "wait 0.2");
-    }
-
-    static bool Clickable(string name)
-    {
-        return GameObject.Find(name).GetComponent<Collider2D>().enabled;
+        return game.Play("drag Banh_Hien_Thi " + Game.Mouth(), "wait 0.2");
     }
 
     [Fact]
@@ -42,8 +37,8 @@ public class CreamTests
             Assert.Equal(1, an_banh._score);
             game.Play("wait 6");
             Assert.Equal(2, GameObject.Find("Thinks").GetComponent<RD_thinks_cream>().num.Count);
-            Assert.NotNull(DonutTests.Mouth());
-            Assert.True(Clickable("ly_cream"));
+            Assert.NotNull(Game.Mouth());
+            Assert.True(Game.Clickable("ly_cream"));
         }
     }
 
@@ -59,7 +54,7 @@ public class CreamTests
             game.Play("wait 1");
             GameObject.Find("Thinks").GetComponent<RD_thinks_cream>()._rd = wish;
             Make(game, new[] { "icon_lo_cream_xanh", "icon_lo_cream_vang", "icon_lo_socola", "icon_lo_cream_hong", "dau_tay", "trai_tim", "anh_dao" });
-            Assert.Contains("sound: sai_mon_an", game.Play("drag Banh_Hien_Thi " + DonutTests.Mouth(), "wait 0.2"));
+            Assert.Contains("sound: sai_mon_an", game.Play("drag Banh_Hien_Thi " + Game.Mouth(), "wait 0.2"));
             Assert.NotNull(GameObject.Find("mieng_buon"));
             game.Play("wait 5");
             Assert.NotNull(GameObject.Find("mieng_vui"));
@@ -75,15 +70,15 @@ public class CreamTests
         {
             game.Play("wait 1");
             Make(game, recipes[2]);
-            Assert.False(Clickable("icon_lo_socola"));
+            Assert.False(Game.Clickable("icon_lo_socola"));
             Assert.Contains("sound: vut", game.Play("drag Banh_Hien_Thi thung_rac"));
             Assert.False(eat_cream.cream_socola || eat_cream.cream_hong || eat_cream.dau_tay);
             Assert.Null(GameObject.Find("ly_cream"));
             Assert.Null(GameObject.Find("cream_socola"));
             game.Play("wait 1");
-            Assert.True(Clickable("ly_cream"));
-            Assert.True(Clickable("Banh_Hien_Thi"));
-            Assert.True(Clickable("icon_lo_socola"));
+            Assert.True(Game.Clickable("ly_cream"));
+            Assert.True(Game.Clickable("Banh_Hien_Thi"));
+            Assert.True(Game.Clickable("icon_lo_socola"));
         }
     }
 }

@@ -12,21 +12,11 @@ public class DonutTests
     };
 
     /// <summary>Opens Donut from the menu and waits for the first wish.</summary>
-    internal static Game Open(string level)
+    static Game Open(string level)
     {
         Game game = new Game();
         game.Play("click play", "click " + level, "wait 1");
         return game;
-    }
-
-    internal static string Mouth()
-    {
-        foreach (Transform customer in GameObject.Find("Nhan_Vat").transform)
-            if (customer.gameObject.activeSelf)
-                foreach (Transform part in customer)
-                    if (part.name.StartsWith("mieng_") && part.name.EndsWith("_1"))
-                        return part.name;
-        return null;
     }
 
     static void Make(Game game, string[] recipe, params string[] extra)
@@ -39,7 +29,7 @@ public class DonutTests
     static string Serve(Game game, params string[] extra)
     {
         Make(game, recipes[GameObject.Find("Thinks").GetComponent<RD_Think>()._rd], extra);
-        return game.Play("drag Banh_Hien_Thi " + Mouth(), "wait 0.2");
+        return game.Play("drag Banh_Hien_Thi " + Game.Mouth(), "wait 0.2");
     }
 
     [Fact]
@@ -56,7 +46,7 @@ public class DonutTests
             Assert.Equal(1, an_banh._score);
             game.Play("wait 5");
             Assert.Equal(2, think.num.Count);
-            Assert.NotNull(Mouth());
+            Assert.NotNull(Game.Mouth());
         }
     }
 
@@ -70,7 +60,7 @@ public class DonutTests
                 Serve(game);
                 game.Play("click animi_heart", "wait 5");
             }
-            Assert.Null(Mouth());
+            Assert.Null(Game.Mouth());
             Assert.Contains("scene: Slect_Level", game.Play("click button_next_1"));
             Assert.Equal(4, an_banh._score);
         }
@@ -81,10 +71,10 @@ public class DonutTests
     {
         using (Game game = Open("level_1"))
         {
-            string first = Mouth();
+            string first = Game.Mouth();
             Assert.DoesNotContain("bo_di", game.Play("wait 39.5"));
             Assert.Contains("sound: bo_di", game.Play("wait 1"));
-            Assert.NotEqual(first, Mouth());
+            Assert.NotEqual(first, Game.Mouth());
             game.Play("wait 80");
             Assert.False(Game.Find("BG/button_next_1").activeSelf);
             game.Play("wait 40");

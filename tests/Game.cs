@@ -48,6 +48,22 @@ public sealed class Game : IDisposable
         return found.gameObject;
     }
 
+    /// <summary>The mouth of the customer who is waiting, or null when none is.</summary>
+    public static string Mouth()
+    {
+        foreach (Transform customer in GameObject.Find("Nhan_Vat").transform)
+            if (customer.gameObject.activeSelf)
+                foreach (Transform part in customer)
+                    if (part.name.StartsWith("mieng_") && part.name.EndsWith("_1"))
+                        return part.name;
+        return null;
+    }
+
+    public static bool Clickable(string name)
+    {
+        return GameObject.Find(name).GetComponent<Collider2D>().enabled;
+    }
+
     public void Dispose()
     {
         Console.SetOut(console);

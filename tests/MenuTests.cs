@@ -9,11 +9,6 @@ public class MenuTests
         return Array.FindAll((GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject)), o => o.tag == "Music").Length;
     }
 
-    static bool Clickable(string name)
-    {
-        return GameObject.Find(name).GetComponent<Collider2D>().enabled;
-    }
-
     [Fact]
     public void Play_keeps_one_music_and_opens_level_select()
     {
@@ -139,13 +134,13 @@ public class MenuTests
             Assert.NotNull(GameObject.Find(offer));
             game.Play("click no_" + n);
             Assert.Null(GameObject.Find(offer));
-            Assert.False(Clickable(level));
+            Assert.False(Game.Clickable(level));
 
             game.Play("click " + lockName, "click yes_" + n);
             Assert.NotNull(GameObject.Find("Compelete"));
             game.Play("wait 0.1");
             Assert.Equal(1, an_banh._score);
-            Assert.True(Clickable(level));
+            Assert.True(Game.Clickable(level));
             Assert.Null(GameObject.Find(lockName));
             game.Play("click done");
             Assert.Null(GameObject.Find("Compelete"));
@@ -153,7 +148,7 @@ public class MenuTests
         }
         using (Game game = new Game("Slect_Level", keepPrefs: true))
         {
-            Assert.True(Clickable(level));
+            Assert.True(Game.Clickable(level));
             Assert.Contains("scene: " + kitchen, game.Play("click " + level));
         }
     }

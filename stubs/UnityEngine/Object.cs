@@ -196,7 +196,7 @@ namespace UnityEngine
 
         public void StartCoroutine(IEnumerator routine)
         {
-            Engine.Run(new Engine.Routine { owner = this, steps = routine });
+            Engine.Run(this, routine);
         }
 
         public static void print(object message)
