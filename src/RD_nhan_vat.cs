@@ -39,6 +39,8 @@ public class RD_nhan_vat : MonoBehaviour {
 
     public void RanDom_NV()
     {
+        if (num.Count >= Think.Count)
+            return;
         do
         {
             _rd = Random.Range(0, Think.Count);

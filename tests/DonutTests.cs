@@ -83,6 +83,22 @@ public class DonutTests
     }
 
     [Fact]
+    public void After_a_customer_leaves_the_wishes_left_are_served_and_the_next_button_shows()
+    {
+        using (Game game = Open("level_1"))
+        {
+            Assert.Contains("sound: bo_di", game.Play("wait 40.5"));
+            for (int i = 0; i < 4; i++)
+            {
+                Assert.Contains("sound: suong_A", Serve(game));
+                game.Play("click animi_heart", "wait 6");
+            }
+            Assert.Contains("scene: Slect_Level", game.Play("click button_next_1"));
+            Assert.Equal(4, an_banh._score);
+        }
+    }
+
+    [Fact]
     public void A_tool_follows_the_pointer_and_goes_back_but_the_dish_stops_once_it_touched()
     {
         using (Game game = Open("level_1"))

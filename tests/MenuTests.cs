@@ -22,7 +22,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void Sound_button_toggles_pause_and_its_sprite()
+    public void Sound_button_toggles_pause_and_its_sprite_and_silences_the_sounds()
     {
         using (Game game = new Game())
         {
@@ -30,9 +30,16 @@ public class MenuTests
             game.Play("click btn_music");
             Assert.True(AudioListener.pause);
             Assert.Equal("musicoff", sprite.sprite.name);
+            string[] trash = { "click play", "click level_1", "wait 1", "drag Banh_Hien_Thi thung_rac" };
+            Assert.DoesNotContain("sound: vut", game.Play(trash));
+            Application.LoadLevel("main1");
+            game.Play("wait 0");
+            sprite = GameObject.Find("btn_music").GetComponent<SpriteRenderer>();
+            Assert.Equal("musicoff", sprite.sprite.name);
             game.Play("click btn_music");
             Assert.False(AudioListener.pause);
             Assert.Equal("music_on", sprite.sprite.name);
+            Assert.Contains("sound: vut", game.Play(trash));
         }
     }
 

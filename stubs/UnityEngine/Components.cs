@@ -29,7 +29,8 @@ namespace UnityEngine
     {
         public void Play()
         {
-            Console.WriteLine("sound: " + name);
+            if (!AudioListener.pause)
+                Console.WriteLine("sound: " + name);
         }
     }
 
