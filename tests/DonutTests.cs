@@ -12,10 +12,10 @@ public class DonutTests
     };
 
     /// <summary>Opens Donut from the menu and waits for the first wish.</summary>
-    static Game Open(string level)
+    static Game Open()
     {
         Game game = new Game();
-        game.Play("click play", "click " + level, "wait 1");
+        game.Play("click play", "click level_1", "wait 1");
         return game;
     }
 
@@ -35,7 +35,7 @@ public class DonutTests
     [Fact]
     public void A_right_donut_is_eaten_and_its_heart_collected()
     {
-        using (Game game = Open("level_1"))
+        using (Game game = Open())
         {
             RD_Think think = GameObject.Find("Thinks").GetComponent<RD_Think>();
             string served = Serve(game);
@@ -53,7 +53,7 @@ public class DonutTests
     [Fact]
     public void After_four_right_donuts_the_next_button_leads_back_with_the_hearts()
     {
-        using (Game game = Open("level_1"))
+        using (Game game = Open())
         {
             for (int i = 0; i < 4; i++)
             {
@@ -69,7 +69,7 @@ public class DonutTests
     [Fact]
     public void A_customer_left_waiting_leaves_and_the_next_button_follows_the_fourth()
     {
-        using (Game game = Open("level_1"))
+        using (Game game = Open())
         {
             string first = Game.Mouth();
             Assert.DoesNotContain("bo_di", game.Play("wait 39.5"));
@@ -85,7 +85,7 @@ public class DonutTests
     [Fact]
     public void After_a_customer_leaves_the_wishes_left_are_served_and_the_next_button_shows()
     {
-        using (Game game = Open("level_1"))
+        using (Game game = Open())
         {
             Assert.Contains("sound: bo_di", game.Play("wait 40.5"));
             for (int i = 0; i < 4; i++)
@@ -101,7 +101,7 @@ public class DonutTests
     [Fact]
     public void A_tool_follows_the_pointer_and_goes_back_but_the_dish_stops_once_it_touched()
     {
-        using (Game game = Open("level_1"))
+        using (Game game = Open())
         {
             GameObject tool = GameObject.Find("icon_lo_bo");
             Engine.Press(tool);
@@ -128,7 +128,7 @@ public class DonutTests
     [InlineData(3)]
     public void Each_recipe_is_accepted_and_one_topping_too_many_refused(int wish)
     {
-        using (Game game = Open("level_1"))
+        using (Game game = Open())
         {
             GameObject.Find("Thinks").GetComponent<RD_Think>()._rd = wish;
             string extra = wish == 2 ? "icon_lo_cham_bi" : "icon_lo_sao";
@@ -147,7 +147,7 @@ public class DonutTests
     [Fact]
     public void The_trash_clears_the_dish_and_frees_the_counter_and_tools()
     {
-        using (Game game = Open("level_1"))
+        using (Game game = Open())
         {
             Make(game, recipes[0]);
             Assert.False(GameObject.Find("icon_lo_socola").GetComponent<Collider2D>().enabled);
@@ -163,7 +163,7 @@ public class DonutTests
     [Fact]
     public void Hearts_stop_at_nine()
     {
-        using (Game game = Open("level_1"))
+        using (Game game = Open())
         {
             an_banh._score = 9;
             Serve(game);
