@@ -50,6 +50,10 @@ public class GoogleAdmob : MonoBehaviour
     private void RequestInterstitial()
     {
         string adUnitId = "YOUR_INTERSTITIAL_AD_UNIT_ID";
+        // Destroy the previous interstitial before creating the next.
+        if (interstitial != null) {
+            interstitial.Destroy();
+        }
         // Create an interstitial.
         interstitial = new InterstitialAd(adUnitId);
         // Register for ad events.

@@ -268,11 +268,8 @@ public class an_banh : MonoBehaviour
             }
         }
 
-        if (runing == false)
-        {
-            runing = true;
-            Invoke("an", 5);
-        }
+        runing = true;
+        Invoke("an", 5);
     }
 
     

@@ -214,11 +214,8 @@ public class eat_burger : MonoBehaviour
 		{
 			temp2.gameObject.SetActive (false);
 		}
-		if (runing == false)
-		{
-			Invoke ("an", 5);
-			runing = true;
-		}
+		Invoke ("an", 5);
+		runing = true;
 	}
 	//#########################################################################################################
 	void sai_banh ()

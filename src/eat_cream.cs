@@ -32,15 +32,12 @@ public class eat_cream : MonoBehaviour
 			GetComponent<contromouse_md> ().cannotMove = true;
 			if (other.name == "mieng_meo_1" || other.name == "mieng_cho_1" || other.name == "mieng_tho_1" || other.name == "mieng_gau_1" )
 			{
-				if (Thinks._rd == 0 || Thinks._rd == 1 || Thinks._rd == 2 || Thinks._rd == 3)
-				{
-					if (cream_hong && cream_socola && cream_vang && cream_xanh && dau_tay && trai_tim && anh_dao)
-					{	
-						Invoke ("sai_banh", 0.1f);
-					}
+				if ((Thinks._rd == 0 || Thinks._rd == 1 || Thinks._rd == 2 || Thinks._rd == 3) && cream_hong && cream_socola && cream_vang && cream_xanh && dau_tay && trai_tim && anh_dao)
+				{	
+					Invoke ("sai_banh", 0.1f);
 				}
 				// <<<<<<<<< An kem MEO >>>>>>>>>>>>>>>>>>>>
-				if (Thinks._rd == 0)
+				else if (Thinks._rd == 0)
 				{
 					if (cream_xanh && dau_tay && trai_tim && ! cream_hong && ! cream_socola && ! cream_vang && ! anh_dao)
 					{	

@@ -91,6 +91,7 @@ public class vc_banh_den : MonoBehaviour {
 		dung_cu.GetComponent<SpriteRenderer>().sortingOrder =50;
 		collider_banh_ran.collider_controler_false("icon_lo_cham_bi");
 		collider_banh_ran.collider_controler ("Banh_Hien_Thi");
+		collider_banh_ran.collider_controler ("banh_den_h");
 		dung_cu.transform.localPosition = new Vector3(5.49f,  -1.48f, 0f);
 	}
 	void abc_5(){

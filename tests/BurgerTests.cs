@@ -46,6 +46,20 @@ public class BurgerTests
         }
     }
 
+    [Fact]
+    public void A_second_drop_right_after_a_right_burger_still_brings_the_next_customer()
+    {
+        using (Game game = new Game("Burger"))
+        {
+            game.Play("wait 1");
+            RD_Thinks_Bager think = GameObject.Find("Thinks").GetComponent<RD_Thinks_Bager>();
+            Make(game, recipes[think._rd]);
+            string mouth = Game.Mouth();
+            game.Play("drag Banh_Hien_Thi " + mouth, "drag Banh_Hien_Thi " + mouth, "wait 5.5");
+            Assert.Equal(2, think.num.Count);
+        }
+    }
+
     [Theory]
     [InlineData(0)]
     [InlineData(1)]

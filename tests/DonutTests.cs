@@ -51,6 +51,30 @@ public class DonutTests
     }
 
     [Fact]
+    public void A_second_drop_right_after_a_right_donut_still_brings_the_next_customer()
+    {
+        using (Game game = Open())
+        {
+            RD_Think think = GameObject.Find("Thinks").GetComponent<RD_Think>();
+            Make(game, recipes[think._rd]);
+            string mouth = Game.Mouth();
+            game.Play("drag Banh_Hien_Thi " + mouth, "drag Banh_Hien_Thi " + mouth, "wait 5.5");
+            Assert.Equal(2, think.num.Count);
+        }
+    }
+
+    [Fact]
+    public void Sprinkles_on_the_dark_donut_leave_it_open_to_the_next_topping()
+    {
+        using (Game game = Open())
+        {
+            game.Play("drag banh_den_1 collider_banh_ran", "drag icon_lo_cham_bi banh_den_h", "wait 4");
+            game.Play("drag icon_lo_socola banh_den_h");
+            Assert.True(an_banh.lo_socola);
+        }
+    }
+
+    [Fact]
     public void After_four_right_donuts_the_next_button_leads_back_with_the_hearts()
     {
         using (Game game = Open())

@@ -141,5 +141,6 @@ namespace GoogleMobileAds.Api
         public void LoadAd(AdRequest request) { client.LoadAd(request); }
         public bool IsLoaded() { return client.IsLoaded(); }
         public void Show() { client.ShowInterstitial(); }
+        public void Destroy() { client.DestroyInterstitial(); }
     }
 }
