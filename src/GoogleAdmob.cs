@@ -34,9 +34,9 @@ public class GoogleAdmob : MonoBehaviour
 
     private void RequestBanner()
     {
-        string adUnityId = "YOUR_BANNER_AD_UNIT_ID";
+        string adUnitId = "YOUR_BANNER_AD_UNIT_ID";
         // Create a 320x50 banner at the top of the screen.
-        bannerView = new BannerView(adUnityId, AdSize.Banner, AdPosition.Top);
+        bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
         // Register for ad events.
         bannerView.AdLoaded += HandleAdLoaded;
         bannerView.AdFailedToLoad += HandleAdFailedToLoad;
