@@ -30,18 +30,18 @@ public class open_key : MonoBehaviour {
             }
             if (an_banh._score >= 3)
             {
-                GameObject publu = GameObject.Find("KHOA").transform.FindChild("SetActive").gameObject;
-                publu.SetActive(true);
+                GameObject confirm = GameObject.Find("KHOA").transform.FindChild("SetActive").gameObject;
+                confirm.SetActive(true);
             }
         }
         if (this.name == "close_1")
         {
             GameObject root = GameObject.Find("KHOA");
-            foreach (Transform childm in root.transform)
+            foreach (Transform child in root.transform)
             {
-                if (childm.tag == "Close")
+                if (child.tag == "Close")
                 {
-                    childm.gameObject.SetActive(false);
+                    child.gameObject.SetActive(false);
                 }
             }
             GameObject overlay = GameObject.Find("KHOA").transform.FindChild("ngu_nguoi").gameObject;

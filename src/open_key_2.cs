@@ -29,18 +29,18 @@ public class open_key_2 : MonoBehaviour {
             }
             if (an_banh._score >= 5)
             {
-                GameObject publu = GameObject.Find("KHOA").transform.FindChild("SetActive_2").gameObject;
-                publu.SetActive(true);
+                GameObject confirm = GameObject.Find("KHOA").transform.FindChild("SetActive_2").gameObject;
+                confirm.SetActive(true);
             }
         }
         if (this.name == "close_1")
         {
             GameObject root = GameObject.Find("KHOA");
-            foreach (Transform childm in root.transform)
+            foreach (Transform child in root.transform)
             {
-                if (childm.tag == "Close")
+                if (child.tag == "Close")
                 {
-                    childm.gameObject.SetActive(false);
+                    child.gameObject.SetActive(false);
                 }
             }
             GameObject overlay = GameObject.Find("KHOA").transform.FindChild("ngu_nguoi").gameObject;
