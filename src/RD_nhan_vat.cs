@@ -33,7 +33,6 @@ public class RD_nhan_vat : MonoBehaviour {
     // Update is called once per frame
     void Update() {
         times += Time.deltaTime;
-        int _time = (int)times;
     }
 
 

@@ -31,14 +31,11 @@ public class Score_2 : MonoBehaviour
         score = an_banh._score;
         if (score < 10)
         {
-            int num11 = score;
-            num1.GetComponent<SpriteRenderer>().sprite = listSprite[num11];
+            num1.GetComponent<SpriteRenderer>().sprite = listSprite[score];
         }
         else if (score < 100)
         {
-            int num21 = score / 10;
-            int num11 = (score % 10); ;
-            num1.GetComponent<SpriteRenderer>().sprite = listSprite[num21];
+            num1.GetComponent<SpriteRenderer>().sprite = listSprite[score / 10];
         }
     }
 }
