@@ -342,7 +342,7 @@ public class eat_burger : MonoBehaviour
 		{
 			if(obj.tag == "Delete")
 			{
-				obj.transform.localPosition = (Vector2) new Vector2 (-12, 0);
+				obj.transform.localPosition = new Vector2 (-12, 0);
 			}
 		}
 	}

@@ -328,7 +328,7 @@ public class eat_cream : MonoBehaviour
 		{
 			if(obj.tag == "Delete")
 			{
-				obj.transform.localPosition = (Vector2) new Vector2 (-12, 0);
+				obj.transform.localPosition = new Vector2 (-12, 0);
 			}
 		}
 	}
